@@ -76,8 +76,8 @@ namespace mm50PlgList3Years
             sql = sql.Replace("%table_全データ%", dn.Tables.sql共通);
             sql = sql.Replace("%個人識別_列%", mm50simple.mm個人識別.sql列名(dn, ""));
             string cond = "1=1";
-            // When y1 is not above y0 no year filter is applied, so all years are included.
-            if (y1 > y0)
+            // When y1 is below y0 no year filter is applied, so all years are included.
+            if (y1 >= y0)
             {
                 cond = string.Format("[年度] between {0} and {1}", y0, y1);
             }

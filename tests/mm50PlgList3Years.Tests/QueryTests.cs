@@ -90,9 +90,10 @@ public class QueryTests
     }
 
     [Fact]
-    public void 条件がなければ期間内の受診者全員でy1がy0以下なら全年度()
+    public void 条件がなければ期間内の受診者全員でy1がy0未満なら全年度()
     {
         Assert.Equal(new[] { 1001, 1002, 1003, 1004, 1006 }, 個人一覧(new Dictionary<int, string> { { 2015, "1=1" } }, "1=1", 2013, 2015));
-        Assert.Equal(new[] { 1001, 1002, 1003, 1004, 1005, 1006 }, 個人一覧(null, "", 2015, 2015));
+        Assert.Equal(new[] { 1001, 1003, 1004, 1006 }, 個人一覧(null, "", 2015, 2015));
+        Assert.Equal(new[] { 1001, 1002, 1003, 1004, 1005, 1006 }, 個人一覧(null, "", 2015, 2014));
     }
 }
