@@ -165,10 +165,10 @@ namespace mm50PlgList3Years
 
         string sqlＣＫＤ重症度分類()
         {
-            string sql階層化 = "'Ｇ' + {t}.[腎機能_ステージ_テキスト]";
+            string sqlＧ区分 = "'Ｇ' + {t}.[腎機能_ステージ_テキスト]";
             // Protein grades 1–2 give A1, 3 gives A2, 4 or more gives A3; null or other values
             // give null and so a null classification.
-            string sql糖尿 = "case when {t}.[尿蛋白] >= 4 then 'Ａ３' when {t}.[尿蛋白] = 3 then 'Ａ２' when {t}.[尿蛋白] in (1,2) then 'Ａ１' end";
+            string sqlＡ区分 = "case when {t}.[尿蛋白] >= 4 then 'Ａ３' when {t}.[尿蛋白] = 3 then 'Ａ２' when {t}.[尿蛋白] in (1,2) then 'Ａ１' end";
             string sql1a = "{g} + {a} as [ＣＫＤ重症度分類_y{yy}]";
             // Conditions are ordered from highest protein threshold down within each stage, since
             // CASE takes the first match; reordering would change the scores 9, 7, 5, 1.
@@ -187,7 +187,7 @@ namespace mm50PlgList3Years
             ";
             string sql1b = cad;
             string sql0 = sql1a + "," + sql1b;
-            sql0 = sql0.Replace("{g}", sql階層化).Replace("{a}", sql糖尿);
+            sql0 = sql0.Replace("{g}", sqlＧ区分).Replace("{a}", sqlＡ区分);
 
             return string.Join(", ", lstYears().Select(y =>
                     sql0.Replace("{t}", string.Format("t{0:00}", y))
