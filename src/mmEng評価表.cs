@@ -52,7 +52,6 @@ namespace mm50PlgList3Years
                 order by {sql個人識別項目}
             ";
 
-            string sqljoin = "";
             List<string> lstSql = new List<string>();
             // Each year is left joined so a person missing a year still appears, with nulls in
             // that year's columns.
@@ -60,14 +59,12 @@ namespace mm50PlgList3Years
             {
                 string tname = string.Format("t{0:00}", i);
                 string sql1a = @"left outer join %table_全データ% {t} on {個人識別} and {t}.年度 = {y} and {t}.[健診回数] = 1";
-                // The template has no {dyy} placeholder, so that replacement has no effect.
-                sql1a = sql1a.Replace("{dyy}", i.ToString())
-                    .Replace("{y}", (yy - (nYears - i)).ToString())
+                sql1a = sql1a.Replace("{y}", (yy - (nYears - i)).ToString())
                     .Replace("{t}", tname)
                     .Replace("{個人識別}", mm50simple.mm個人識別.sqlOn個人識別キー(mmActive団体, "t00", tname));
                 lstSql.Add(sql1a);
             }
-            sqljoin = String.Join(Environment.NewLine, lstSql.ToArray());
+            string sqljoin = String.Join(Environment.NewLine, lstSql.ToArray());
 
             List<string> lstSql健診データとしきい値 = new List<string> {
 
@@ -123,21 +120,18 @@ namespace mm50PlgList3Years
         private string sql個人情報(string col, string title, bool is年齢 = false)
         {
             string sql = "COALESCE({cols}) [{title}]";
-            string cols = "";
+            var q1 = lstYears().OrderByDescending(n => n).Select(y =>
             {
-                var q1 = lstYears().OrderByDescending(n => n).Select(y =>
+                string colx = string.Format("t{0:00}.{1}", y, col);
+                // Age in an older year is advanced by the years elapsed to the latest year,
+                // e.g. age 60 in t01 with nYears 3 shows 62, labelled as the y3 age.
+                if (is年齢 && y < nYears)
                 {
-                    string colx = string.Format("t{0:00}.{1}", y, col);
-                    // Age in an older year is advanced by the years elapsed to the latest year,
-                    // e.g. age 60 in t01 with nYears 3 shows 62, labelled as the y3 age.
-                    if (is年齢 && y < nYears)
-                    {
-                        colx += string.Format(" + {0}", nYears - y);
-                    }
-                    return colx;
-                });
-                cols = string.Join(", ", q1.ToArray());
-            }
+                    colx += string.Format(" + {0}", nYears - y);
+                }
+                return colx;
+            });
+            string cols = string.Join(", ", q1.ToArray());
             return sql.Replace("{cols}", cols)
                 .Replace("{title}", title);
         }
@@ -157,8 +151,7 @@ namespace mm50PlgList3Years
         string xSql保健指導()
         {
             string sql1a = "t0{yy}.[保健指導_実施時点コード_テキスト] as [保健指導_y{yy}]";
-            string sql1b = "";
-            string sql0 = sql1a + sql1b;
+            string sql0 = sql1a;
 
             return string.Join(", ", lstYears().Select(y => sql0.Replace("{yy}", y.ToString())).ToArray());
         }
@@ -172,7 +165,7 @@ namespace mm50PlgList3Years
             string sql1a = "{g} + {a} as [ＣＫＤ重症度分類_y{yy}]";
             // Conditions are ordered from highest protein threshold down within each stage, since
             // CASE takes the first match; reordering would change the scores 9, 7, 5, 1.
-            string cad = @"
+            string sql1b = @"
                 case
                 when {t}.[腎機能_ステージ] in (5,6) and {t}.[尿蛋白] >= 1 then 9
                 when {t}.[腎機能_ステージ] = 4 and {t}.[尿蛋白] >= 3 then 9
@@ -185,7 +178,6 @@ namespace mm50PlgList3Years
                 when {t}.[腎機能_ステージ] in (1,2) and {t}.[尿蛋白] >= 1 then 1
                 end [SYS_ＣＫＤ重症度分類_y{yy}]
             ";
-            string sql1b = cad;
             string sql0 = sql1a + "," + sql1b;
             sql0 = sql0.Replace("{g}", sqlＧ区分).Replace("{a}", sqlＡ区分);
 
